@@ -6,8 +6,8 @@ using System.ComponentModel;
 namespace Infragistics.Win.DataVisualization {
 	[Editor("Infragistics.Win.DataVisualization.SeriesCollectionEditor, Fensarix.Win.v17.1.Design, Version=17.1.20171.2043, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
 	public class SeriesCollection : ObservableCollection<Series> {
-		internal SeriesCollection(SeriesViewer viewer) { this.Target = viewer; }
-		internal SeriesViewer Target { get; set; }
+		internal SeriesCollection(Infragistics.Controls.SeriesViewer viewer) { this.Target = viewer; }
+		internal Infragistics.Controls.SeriesViewer Target { get; set; }
 
 		/// <summary>
 		/// The engine list is emptied first, so it is already empty when the base call raises the

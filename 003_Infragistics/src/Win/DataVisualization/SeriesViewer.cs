@@ -100,7 +100,7 @@ namespace Infragistics.Win.DataVisualization
         [LocalizedCategory("LC_Behavior")]
         [LocalizedDescription("SeriesViewer_CrosshairPoint_Property")]
         [TypeConverter(typeof(Design.PointConverter))]
-        public Point CrosshairPoint
+        public System.Drawing.Point CrosshairPoint
         {
             get { return DVAPIConverters.ConvertPoint(_SeriesViewerImplementation.CrosshairPoint); }
             set { _SeriesViewerImplementation.CrosshairPoint = DVAPIConverters.ConvertPoint(value); }
@@ -114,7 +114,7 @@ namespace Infragistics.Win.DataVisualization
         {
             // Point.Empty is the "no crosshair point" default, so a crosshair placed exactly at
             // (0, 0) is not serialized.
-            return (this.CrosshairPoint != Point.Empty);
+            return (this.CrosshairPoint != System.Drawing.Point.Empty);
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace Infragistics.Win.DataVisualization
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         public void ResetCrosshairPoint()
         {
-            this.CrosshairPoint = Point.Empty;
+            this.CrosshairPoint = System.Drawing.Point.Empty;
         }
 
         #endregion // Public
@@ -1235,7 +1235,7 @@ namespace Infragistics.Win.DataVisualization
         /// <summary>
         /// Gets rendering area offset coordinates relative to parent of <see cref="DataContext"/>
         /// </summary>
-        public Point GetContainerOffsets()
+        public System.Drawing.Point GetContainerOffsets()
         {
             return DVAPIConverters.ConvertPoint(_SeriesViewerImplementation.GetContainerOffsets());
         }
@@ -1962,7 +1962,7 @@ namespace Infragistics.Win.DataVisualization
                 #region SynAxes
 
                 Controls.Charts.SyncSettings syncSettings = this.Implementation.SyncSettings;
-                syncSettings.SynchronizeVertically = value;
+                syncSettings.SynchronizeHorizontally = value;
 
                 #endregion // SynAxes
             }

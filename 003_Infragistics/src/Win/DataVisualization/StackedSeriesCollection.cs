@@ -10,8 +10,8 @@ namespace Infragistics.Win.DataVisualization {
 	/// </summary>
 	[Editor("Infragistics.Win.DataVisualization.SeriesCollectionEditor, Fensarix.Win.v17.1.Design, Version=17.1.20171.2043, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
 	public class StackedSeriesCollection : ObservableCollection<StackedFragmentSeries> {
-		internal StackedSeriesCollection(StackedSeriesBase viewer) { this.Target = viewer; }
-		internal StackedSeriesBase Target { get; set; }
+		internal StackedSeriesCollection(Infragistics.Controls.Charts.StackedSeriesBase viewer) { this.Target = viewer; }
+		internal Infragistics.Controls.Charts.StackedSeriesBase Target { get; set; }
 
 		/// <summary>
 		/// Cleared on the engine side before the base call raises Reset, so listeners never see the

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Collections.Generic;
 using Infragistics.Portable.Controls;
 using Infragistics.Portable.Graphics.Shapes;
+using Infragistics.Shared;
 
 namespace Infragistics.Win.DataVisualization
 {

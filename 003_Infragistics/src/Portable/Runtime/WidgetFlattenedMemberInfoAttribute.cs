@@ -1,0 +1,14 @@
+using System;
+
+namespace Infragistics.Portable.Runtime
+{
+    /// <summary>
+    /// A marker attribute; it has no effect at run time.
+    /// </summary>
+    internal sealed class WidgetFlattenedMemberInfoAttribute : Attribute
+    {
+        public WidgetFlattenedMemberInfoAttribute(string format)
+        {
+        }
+    }
+}
