@@ -61,8 +61,8 @@ namespace Infragistics.Win.DataVisualization
 		public void Reset()
 		{
 			ResetUseInterpolation();
-			// Clears the target axis; ToolTipPosition is not reset here, so Reset leaves it as it
-			// is.
+			ResetToolTipPosition();
+			// Clears the target axis.
 			ResetInternal();
 		}
 		#endregion // Public 
