@@ -17,9 +17,11 @@ namespace Infragistics.Controls.Charts
         public static IExternalConversions Implementation { get; set; }
     }
 
-    internal class DataContext
+    internal class DataContext : ILegendContext
     {
         public object Series { get; set; }
+        public object ItemLabel { get; set; }
+        public Brush ItemBrush { get; set; }
     }
 
     internal interface ILegendContext

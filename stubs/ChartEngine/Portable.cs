@@ -79,8 +79,13 @@ namespace Infragistics.Portable
 
     internal class CustomRenderingContainer : CustomContent
     {
+        public int Width { get; private set; }
+        public int Height { get; private set; }
+
         public void SetSize(int width, int height)
         {
+            this.Width = width;
+            this.Height = height;
         }
 
         public RenderingContext GetRenderingContext()

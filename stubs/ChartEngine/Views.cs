@@ -41,9 +41,15 @@ namespace Infragistics.Controls.Charts
 
     internal class LegendBaseView
     {
-        public bool IsDiscrete { get; }
+        public LegendBaseView()
+        {
+            this.ViewManager = new LegendBaseViewManager(this);
+        }
 
-        public void OnSizeChanged()
+        public LegendBaseViewManager ViewManager { get; }
+        public bool IsDiscrete { get; set; }
+
+        public virtual void OnSizeChanged()
         {
         }
     }
