@@ -90,7 +90,8 @@ namespace Tests.Infragistics
         {
             var manager = this.Provided();
             var item = Item(new Series());
-            var other = Item(new PieChartBase());
+            var pie = new PieChartBase();
+            var other = Item(pie);
             manager.AddItemVisual(item, 0);
             manager.AddItemVisual(other, 1);
 
@@ -100,7 +101,7 @@ namespace Tests.Infragistics
             manager.RemoveItemVisual(item);
             manager.RemoveItemVisual(item);
             manager.RemoveItemVisual(Item(new Series()));
-            Assert.Equal(new[] { ((PieChartBase)((DataContext)other.Content).Series).CurrentLegendItemContent }, this.container.Children);
+            Assert.Equal(new[] { pie.CurrentLegendItemContent }, this.container.Children);
 
             manager.SetOrientation(Orientation.Vertical);
             Assert.Equal(Orientation.Vertical, this.container.Orientation);
