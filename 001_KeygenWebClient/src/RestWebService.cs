@@ -130,8 +130,10 @@ namespace Keygen.WebClient
             var msg = GetJsonError(response).ReplaceEmpty(response.ErrorMessage);
             switch (response.StatusCode)
             {
-                // Gateway and availability faults throw WebConnectionException; 401 and 403 throw
+                // Gateway and availability faults, and a response with no status code (network
+                // failure, DNS error or timeout), throw WebConnectionException; 401 and 403 throw
                 // WebAuthException.
+                case 0:
                 case HttpStatusCode.BadGateway:
                 case HttpStatusCode.ServiceUnavailable:
                 case HttpStatusCode.GatewayTimeout:

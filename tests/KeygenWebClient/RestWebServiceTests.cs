@@ -1,4 +1,6 @@
 using System;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using Keygen.WebClient;
 using RestSharp;
@@ -101,6 +103,19 @@ namespace Tests.KeygenWebClient
             var e = Assert.ThrowsAny<Exception>(() => client.Text());
 
             Assert.Equal(expected, e.GetType());
+        }
+
+        [Fact]
+        public void A_refused_connection_throws_WebConnectionException()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+
+            var e = Assert.ThrowsAny<Exception>(() => new Client { WebAddress = "http://localhost:" + port }.Text());
+
+            Assert.Equal(typeof(WebConnectionException), e.GetType());
         }
 
         [Fact]
