@@ -39,13 +39,16 @@ namespace Tests.Infragistics
             var series = new SeriesCollection(chart) { new CrosshairLayer() };
             var senders = new List<object>();
             EventHandler handler = (sender, e) => senders.Add(sender);
+            EventHandler second = (sender, e) => senders.Add("second");
 
             series.CollectionResetting += handler;
+            series.CollectionResetting += second;
             chart.Series.Clear();
             series.CollectionResetting -= handler;
+            series.CollectionResetting -= second;
             chart.Series.Clear();
 
-            Assert.Equal(new object[] { series }, senders);
+            Assert.Equal(new object[] { series, "second" }, senders);
         }
 
         [Fact]
@@ -81,13 +84,16 @@ namespace Tests.Infragistics
             var fragments = new StackedSeriesCollection(stacked);
             var senders = new List<object>();
             EventHandler handler = (sender, e) => senders.Add(sender);
+            EventHandler second = (sender, e) => senders.Add("second");
 
             fragments.CollectionResetting += handler;
+            fragments.CollectionResetting += second;
             stacked.Series.Clear();
             fragments.CollectionResetting -= handler;
+            fragments.CollectionResetting -= second;
             stacked.Series.Clear();
 
-            Assert.Equal(new object[] { fragments }, senders);
+            Assert.Equal(new object[] { fragments, "second" }, senders);
         }
 
         [Fact]

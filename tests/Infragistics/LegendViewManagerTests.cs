@@ -191,7 +191,7 @@ namespace Tests.Infragistics
             var scale = Assert.IsType<W.RenderingContainer>(this.container.Children[0]);
             Assert.Equal(new[] { 120, 85 }, new[] { scale.Width, scale.Height });
             this.proxy.OnResize(300, 60);
-            Assert.Equal(new[] { 300, 60 }, new[] { scale.Width, scale.Height });
+            Assert.Equal(new[] { 300, 45 }, new[] { scale.Width, scale.Height });
             Assert.Equal(2, this.view.SizeChanges);
         }
 

@@ -61,8 +61,9 @@ namespace Infragistics.Win.DataVisualization {
 		public EventHandler _seriesCollectionResetting;
 		public event EventHandler CollectionResetting {
 			add {
+				EventHandler previous = _seriesCollectionResetting;
 				_seriesCollectionResetting += value;
-				if (_seriesCollectionResetting != null)
+				if (previous == null && _seriesCollectionResetting != null)
 					this.Target.Series.CollectionResetting += this.RaiseAxisCollectionResetting;
 			}
 			remove {

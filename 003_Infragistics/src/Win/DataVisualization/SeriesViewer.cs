@@ -2342,9 +2342,10 @@ namespace Infragistics.Win.DataVisualization
             // unused event costs the engine nothing.
             add
             {
+                MouseEventHandler previous = this._seriesMouseMove;
                 this._seriesMouseMove += value;
 
-                if (this._seriesMouseMove != null)
+                if (previous == null && this._seriesMouseMove != null)
                 {
                     this.Implementation.SeriesMouseMove += RaiseSeriesMouseMove;
                 }
@@ -2393,9 +2394,10 @@ namespace Infragistics.Win.DataVisualization
         {
             add
             {
+                MouseEventHandler previous = this._seriesMouseEnter;
                 this._seriesMouseEnter += value;
 
-                if (this._seriesMouseEnter != null)
+                if (previous == null && this._seriesMouseEnter != null)
                 {
                     this.Implementation.SeriesMouseEnter += RaiseSeriesMouseEnter;
                 }
@@ -2442,9 +2444,10 @@ namespace Infragistics.Win.DataVisualization
         {
             add
             {
+                MouseEventHandler previous = this._seriesMouseLeave;
                 this._seriesMouseLeave += value;
 
-                if (this._seriesMouseLeave != null)
+                if (previous == null && this._seriesMouseLeave != null)
                 {
                     this.Implementation.SeriesMouseLeave += RaiseSeriesMouseLeave;
                 }
@@ -2491,9 +2494,10 @@ namespace Infragistics.Win.DataVisualization
         {
             add
             {
+                MouseButtonEventHandler previous = this._seriesMouseLeftButtonDown;
                 this._seriesMouseLeftButtonDown += value;
 
-                if (this._seriesMouseLeftButtonDown != null)
+                if (previous == null && this._seriesMouseLeftButtonDown != null)
                 {
                     this.Implementation.SeriesMouseLeftButtonDown += RaiseSeriesMouseLeftButtonDown;
                 }
@@ -2540,9 +2544,10 @@ namespace Infragistics.Win.DataVisualization
         {
             add
             {
+                MouseButtonEventHandler previous = this._seriesMouseLeftButtonUp;
                 this._seriesMouseLeftButtonUp += value;
 
-                if (this._seriesMouseLeftButtonUp != null)
+                if (previous == null && this._seriesMouseLeftButtonUp != null)
                 {
                     this.Implementation.SeriesMouseLeftButtonUp += RaiseSeriesMouseLeftButtonUp;
                 }
@@ -2592,9 +2597,10 @@ namespace Infragistics.Win.DataVisualization
 		{
             add
             {
+                CursorEventHandler previous = this._seriesCursorMouseMove;
                 this._seriesCursorMouseMove += value;
 
-                if (this._seriesCursorMouseMove != null)
+                if (previous == null && this._seriesCursorMouseMove != null)
                 {
                     this.Implementation.SeriesCursorMouseMove += RaiseSeriesCursorMouseMove;
                 }
@@ -2639,9 +2645,10 @@ namespace Infragistics.Win.DataVisualization
         {
             add
             {
+                RectChangedEventHandler previous = this._seriesActualWindowRectChanged;
                 this._seriesActualWindowRectChanged += value;
 
-                if (this._seriesActualWindowRectChanged != null)
+                if (previous == null && this._seriesActualWindowRectChanged != null)
                 {
                     this.Implementation.ActualWindowRectChanged += RaiseActualWindowRectChanged;
                 }
@@ -2683,9 +2690,10 @@ namespace Infragistics.Win.DataVisualization
         {
             add
             {
+                RectChangedEventHandler previous = this._seriesGridAreaRectChanged;
                 this._seriesGridAreaRectChanged += value;
 
-                if (this._seriesGridAreaRectChanged != null)
+                if (previous == null && this._seriesGridAreaRectChanged != null)
                 {
                     this.Implementation.GridAreaRectChanged += RaiseGridAreaRectChanged;
                 }
@@ -2729,9 +2737,10 @@ namespace Infragistics.Win.DataVisualization
 		{
             add
             {
+                PropertyChangedEventHandler previous = this._seriesPropertyChanged;
                 this._seriesPropertyChanged += value;
 
-                if (this._seriesPropertyChanged != null)
+                if (previous == null && this._seriesPropertyChanged != null)
                 {
                     this.Implementation.PropertyChanged += RaiseSeriesPropertyChanged;
                 }
@@ -2776,9 +2785,10 @@ namespace Infragistics.Win.DataVisualization
         {
             add
             {
+                PropertyUpdatedEventHandler previous = this._seriesPropertyUpdated;
                 this._seriesPropertyUpdated += value;
 
-                if (this._seriesPropertyUpdated != null)
+                if (previous == null && this._seriesPropertyUpdated != null)
                 {
                     this.Implementation.PropertyUpdated += RaiseSeriesPropertyUpdated;
                 }
@@ -2816,9 +2826,10 @@ namespace Infragistics.Win.DataVisualization
         {
             add
             {
+                System.EventHandler previous = this._seriesRefreshCompleted;
                 this._seriesRefreshCompleted += value;
 
-                if (this._seriesRefreshCompleted != null)
+                if (previous == null && this._seriesRefreshCompleted != null)
                 {
                     this.Implementation.RefreshCompleted += RaiseSeriesRefreshCompleted;
                 }
@@ -2859,9 +2870,10 @@ namespace Infragistics.Win.DataVisualization
         {
             add
             {
+                RectChangedEventHandler previous = this._seriesWindowRectChanged;
                 this._seriesWindowRectChanged += value;
 
-                if (this._seriesWindowRectChanged != null)
+                if (previous == null && this._seriesWindowRectChanged != null)
                 {
                     this.Implementation.WindowRectChanged += RaiseWindowRectChanged;
                 }

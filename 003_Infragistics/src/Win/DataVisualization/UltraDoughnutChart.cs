@@ -142,10 +142,10 @@ namespace Infragistics.Win.DataVisualization
         /// <returns>True if IsSurfaceInteractionDisabled should be serialized otherwise false</returns>
         protected bool ShouldSerializeIsSurfaceInteractionDisabled()
         {
-            // The engine's default here is null, so both true and null are persisted and only an
-            // explicit false is left out of the designer code; this mirrors
+            // The engine's default here is null, so both true and false are persisted and only null
+            // is left out of the designer code; this mirrors
             // ResetIsSurfaceInteractionDisabled, which restores null.
-            return this.IsSurfaceInteractionDisabled == true || this.IsSurfaceInteractionDisabled == null;
+            return this.IsSurfaceInteractionDisabled != null;
         }
         #endregion //ShouldSerialize
 
@@ -1049,8 +1049,8 @@ namespace Infragistics.Controls.Charts
 				if (_renderContainer != null)
 				{
 					// The width and height captured from the event are applied when the pending
-					// action runs, truncated to whole pixels.
-					_renderContainer.SetSize((int)width, (int)height);
+					// action runs, truncated to whole pixels, leaving 15 below as GetScaleContainerSize does.
+					_renderContainer.SetSize((int)width, (int)Math.Max(10, height - 15));
 				}
 				_owner.OnSizeChanged();
 			});
