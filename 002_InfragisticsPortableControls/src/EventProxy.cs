@@ -4,10 +4,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 
-
-#if !NETCF && !SILVERLIGHT && !EDGE
-#endif
-
 namespace Infragistics.Portable.Controls
 {
     /// <summary>
