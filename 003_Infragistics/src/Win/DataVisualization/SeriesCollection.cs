@@ -47,7 +47,7 @@ namespace Infragistics.Win.DataVisualization {
 			this.Target.Series.RemoveAt(oldIndex);
 			this.Target.Series.Insert(newIndex, item);
 		}
-		private void RaiseAxisCollectionResetting(object sender, EventArgs args) {
+		private void RaiseSeriesCollectionResetting(object sender, EventArgs args) {
 			if (_seriesCollectionResetting != null) {
 				_seriesCollectionResetting(this, args);
 			}
@@ -64,12 +64,12 @@ namespace Infragistics.Win.DataVisualization {
 				EventHandler previous = _seriesCollectionResetting;
 				_seriesCollectionResetting += value;
 				if (previous == null && _seriesCollectionResetting != null)
-					this.Target.Series.CollectionResetting += this.RaiseAxisCollectionResetting;
+					this.Target.Series.CollectionResetting += this.RaiseSeriesCollectionResetting;
 			}
 			remove {
 				_seriesCollectionResetting -= value;
 				if (_seriesCollectionResetting == null)
-					this.Target.Series.CollectionResetting -= this.RaiseAxisCollectionResetting;
+					this.Target.Series.CollectionResetting -= this.RaiseSeriesCollectionResetting;
 			}
 		}
 

@@ -10,7 +10,7 @@ namespace Infragistics.Win.DataVisualization {
 	/// </summary>
 	[Editor("Infragistics.Win.DataVisualization.SeriesCollectionEditor, Fensarix.Win.v17.1.Design, Version=17.1.20171.2043, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
 	public class StackedSeriesCollection : ObservableCollection<StackedFragmentSeries> {
-		internal StackedSeriesCollection(Infragistics.Controls.Charts.StackedSeriesBase viewer) { this.Target = viewer; }
+		internal StackedSeriesCollection(Infragistics.Controls.Charts.StackedSeriesBase stackedSeries) { this.Target = stackedSeries; }
 		internal Infragistics.Controls.Charts.StackedSeriesBase Target { get; set; }
 
 		/// <summary>
