@@ -88,7 +88,7 @@ namespace Infragistics.Win.DataVisualization
 
         #region SeriesProperties
 
-        #region ChartPoint
+        #region CrosshairPoint
 
         #region Public
 
@@ -127,7 +127,7 @@ namespace Infragistics.Win.DataVisualization
         }
 
         #endregion // Public
-        #endregion // ChartPoint
+        #endregion // CrosshairPoint
 
         #region AnimateSeriesWhenAxisRangeChanges
 
@@ -2108,14 +2108,14 @@ namespace Infragistics.Win.DataVisualization
                 {
                     if (item is StackedSeriesBase)
                     {
-                        StackedSeriesBase sF = (StackedSeriesBase)item;
+                        StackedSeriesBase stackedSeries = (StackedSeriesBase)item;
                         // Each fragment of a stacked series takes its parent's legend content
                         // factory, so fragments draw legend entries the same way as their parent.
-                        foreach (StackedFragmentSeries fS in sF.Series)
+                        foreach (StackedFragmentSeries fragment in stackedSeries.Series)
                         {
                             // This copies a delegate reference, so the fragments use the parent's
                             // factory as it was when the series was added.
-                            fS.Implementation.CreateLegendItemContent = sF.Implementation.CreateLegendItemContent;
+                            fragment.Implementation.CreateLegendItemContent = stackedSeries.Implementation.CreateLegendItemContent;
                         }
                     }
                 }
@@ -2134,8 +2134,7 @@ namespace Infragistics.Win.DataVisualization
         /// </summary>
         private void SetMargin(MarginType marginType, Padding value)
         {
-			MarginType marginType2 = marginType;
-			switch (marginType2)
+			switch (marginType)
 			{
 
 			    case MarginType.Chart:
@@ -2172,12 +2171,11 @@ namespace Infragistics.Win.DataVisualization
         private Padding GetMargin(MarginType marginType, SeriesViewer seriesViewer)
         {
             Padding margin = Padding.Empty;
-			MarginType marginType2 = marginType;
-			if (marginType2 != MarginType.Chart)
+			if (marginType != MarginType.Chart)
 			{
-				if (marginType2 != MarginType.Title)
+				if (marginType != MarginType.Title)
 				{
-					if (marginType2 != MarginType.Subtitle)
+					if (marginType != MarginType.Subtitle)
 					{
 						// An unknown margin type gives an all-zero Padding instead of throwing.
 						return Padding.Empty;
