@@ -145,9 +145,7 @@ namespace Infragistics.Win.DataVisualization
         public ChartVisualData ExportVisualData()
         {
             // The engine's visual data is returned as is, without wrapping.
-            Infragistics.Portable.Charts.VisualData.ChartVisualData innerResult = _XamDataChartImplementation.ExportVisualData();
-
-            return innerResult;
+            return _XamDataChartImplementation.ExportVisualData();
         }
         #endregion // ExportVisualData
 
@@ -1367,7 +1365,7 @@ namespace Infragistics.Win.DataVisualization
         }
         #endregion //FixupReferences
 
-        #region OnCreateXamDataChart
+        #region OnCreateUltraDataChart
 
         private void OnCreateUltraDataChart()
         {
@@ -1377,8 +1375,7 @@ namespace Infragistics.Win.DataVisualization
             this.Proxy = new GDIComponentProxy(this);
             // The chart's Width and Height start at 100x100. The drawing container is sized to the
             // control right after the proxy is created so the two agree before the first layout.
-            this.Proxy.OnResize(this.Width, this.Height); // CR 70406: By default the chart's Width and Height are 100x100.
-                                                          // We need to make sure our DrawingContainer gets the correct size.
+            this.Proxy.OnResize(this.Width, this.Height);
 
             this.Implementation.View.ViewManager.CreateCompositeToolTipContent = () =>
                 {
@@ -1403,7 +1400,7 @@ namespace Infragistics.Win.DataVisualization
             // initialization, or the Add calls in those getters would throw.
             this.brushesToSync = new List<BrushCollection>();
         }
-        #endregion // OnCreateXamDataChart
+        #endregion // OnCreateUltraDataChart
 
         #region RaiseTooltipShowing
         private void RaiseTooltipShowing( object sender, TooltipShowingEventArgs e )
