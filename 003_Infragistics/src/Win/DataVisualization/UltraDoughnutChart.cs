@@ -491,7 +491,7 @@ namespace Infragistics.Win.DataVisualization
                 _holeDimensionChanged += value;
                 if (previous == null && _holeDimensionChanged != null)
                 {
-                    this.Implementation.HoleDimensionsChanged += RaiseHoleDimensionChnaged;
+                    this.Implementation.HoleDimensionsChanged += RaiseHoleDimensionsChanged;
                 }
             }
 
@@ -502,7 +502,7 @@ namespace Infragistics.Win.DataVisualization
                 // never added leaves the engine subscription unchanged.
                 if (_holeDimensionChanged == null)
                 {
-                    this.Implementation.HoleDimensionsChanged -= RaiseHoleDimensionChnaged;
+                    this.Implementation.HoleDimensionsChanged -= RaiseHoleDimensionsChanged;
                 }
             }
         }
@@ -511,7 +511,7 @@ namespace Infragistics.Win.DataVisualization
         /// <summary>
         /// Raises the HoleDimensionChanged event
         /// </summary>
-        private void RaiseHoleDimensionChnaged(object sender, Infragistics.Controls.Charts.HoleDimensionsChangedEventArgs e)
+        private void RaiseHoleDimensionsChanged(object sender, Infragistics.Controls.Charts.HoleDimensionsChangedEventArgs e)
         {
             if (this._holeDimensionChanged != null)
             {
@@ -649,7 +649,7 @@ namespace Infragistics.Win.DataVisualization
         {
             // A single sync target is held; adding another target replaces the previous one rather
             // than adding to it.
-            base.SyncTarget = (SyncableObservableCollection<int>)targetCollection;
+            base.SyncTarget = targetCollection;
         }
         internal void RemoveTargetCollection(Infragistics.Controls.Charts.IndexCollection targetCollection)
         {
@@ -768,8 +768,7 @@ namespace Infragistics.Controls.Charts
                 s.CurrentLegendItemContent = s.CreateLegendItemContent();
                 
             }
-			Infragistics.Portable.CustomContent content = s.CurrentLegendItemContent;
-            return content;
+            return s.CurrentLegendItemContent;
         }
 
 		/// <summary>
@@ -785,8 +784,7 @@ namespace Infragistics.Controls.Charts
             {
                 s.CurrentLegendItemContent = s.CreateLegendItemContent();
             }
-			Infragistics.Portable.CustomContent content = s.CurrentLegendItemContent;
-            return content;
+            return s.CurrentLegendItemContent;
         }
 
 		/// <summary>
@@ -802,8 +800,7 @@ namespace Infragistics.Controls.Charts
             {
                 s.CurrentLegendItemContent = s.CreateLegendItemContent();
             }
-			Infragistics.Portable.CustomContent content = s.CurrentLegendItemContent;
-            return content;
+            return s.CurrentLegendItemContent;
         }
 		#endregion
 
@@ -824,18 +821,15 @@ namespace Infragistics.Controls.Charts
 				object series = context != null ? context.Series : null;
 				if (series is Series)
 				{
-					var cs = (Series)series;
-					content = this.GetRow(cs, context);
+					content = this.GetRow((Series)series, context);
 				}
 				else if (series is PieChartBase)
 				{
-					var cs2 = (PieChartBase)series;
-					content = this.GetPieRow(cs2, context);
+					content = this.GetPieRow((PieChartBase)series, context);
 				}
 				else if (series is RingSeriesBase)
 				{
-					var cs3 = (RingSeriesBase)series;
-					content = this.GetDoughnutRow(cs3, context);
+					content = this.GetDoughnutRow((RingSeriesBase)series, context);
 				}
 
 				// A content template is measured and then rendered over the row content; width and
@@ -1016,13 +1010,12 @@ namespace Infragistics.Controls.Charts
 			for (int i = 0; i < CurrGradient.GradientStops.Count; i++)
 			{
 				GradientStopData stop= CurrGradient.GradientStops[i];
-				var newStop = new Infragistics.Portable.Graphics.Media.GradientStop()
+				lgBrush.GradientStops[i] = new Infragistics.Portable.Graphics.Media.GradientStop()
 				{
 					Color = stop.Brush.Color,
 					Offset = stop.Offset
 					
 				};
-				lgBrush.GradientStops[i] = newStop;
 			}
 			// A start of (0,0) and end of (0,1) in relative coordinates make the gradient run top
 			// to bottom over the polygon.
