@@ -2283,9 +2283,9 @@ namespace Infragistics.Win.DataVisualization
         {
             Rectangle win = WindowRect;
 
-            // A window of (0, 0, 1, 1) is the unzoomed full view, so it reports no zoomed area.
-            // This check must stay in step with DefaultWindowRect.
-            if (win.X == 0 && win.Y == 0 && win.Width == 1 && win.Height == 1)
+            // DefaultWindowRect, (0, 0, 1, 1), is the unzoomed full view, so it reports no zoomed
+            // area.
+            if (win == DefaultWindowRect)
             {
                 return System.Drawing.Rectangle.Empty;
             }
